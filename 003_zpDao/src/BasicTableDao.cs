@@ -32,7 +32,7 @@ namespace zp_Dao
         /// <param name="id">行业ID</param>
         public DataSet GetTradeByTradeID(string tradeid, string id)
         {
-            return DbHelperSQL.Query("select * from zp_Trade where " + tradeid + "=@id", "zp_Trade", new SqliteParameter("@id", id));
+            return GetByColumn("zp_Trade", tradeid, id);
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace zp_Dao
         /// </summary>
         public DataSet GetJob()
         {
-            return DbHelperSQL.Query("select * from zp_Job order by job_ID", "zp_Job");
+            return GetAll("zp_Job", "job_ID");
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace zp_Dao
         /// <param name="id">职位分类ID</param>
         public DataSet GetJobSortBySortID(string sort_ID, string id)
         {
-            return DbHelperSQL.Query("select * from zp_JobSort where " + sort_ID + "=@id", "zp_JobSort", new SqliteParameter("@id", id));
+            return GetByColumn("zp_JobSort", sort_ID, id);
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace zp_Dao
         /// </summary>
         public DataSet GetJobLevel()
         {
-            return DbHelperSQL.Query("select * from zp_JobLevel order by jl_ID", "zp_JobLevel");
+            return GetAll("zp_JobLevel", "jl_ID");
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace zp_Dao
         /// <param name="id">工作年限ID</param>
         public DataSet GetJobLevelByJLID(string jl_ID, string id)
         {
-            return DbHelperSQL.Query("select * from zp_JobLevel where " + jl_ID + "=@id", "zp_JobLevel", new SqliteParameter("@id", id));
+            return GetByColumn("zp_JobLevel", jl_ID, id);
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace zp_Dao
         /// </summary>
         public DataSet GeWorkTime()
         {
-            return DbHelperSQL.Query("select * from zp_WorkTime order by wt_ID", "zp_WorkTime");
+            return GetAll("zp_WorkTime", "wt_ID");
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace zp_Dao
         /// <param name="id">工作性质ID</param>
         public DataSet GeWorkTimeByID(string wt_ID, string id)
         {
-            return DbHelperSQL.Query("select * from zp_WorkTime where " + wt_ID + "=@id", "zp_WorkTime", new SqliteParameter("@id", id));
+            return GetByColumn("zp_WorkTime", wt_ID, id);
         }
 
         /// <summary>
@@ -136,7 +136,7 @@ namespace zp_Dao
         /// </summary>
         public DataSet GetDaoGang()
         {
-            return DbHelperSQL.Query("select * from zp_DaoGang order by dg_ID", "zp_DaoGang");
+            return GetAll("zp_DaoGang", "dg_ID");
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace zp_Dao
         /// <param name="id">到岗时间ID</param>
         public DataSet GetDaoGangByID(string dg_ID, string id)
         {
-            return DbHelperSQL.Query("select * from zp_DaoGang where " + dg_ID + "=@id", "zp_DaoGang", new SqliteParameter("@id", id));
+            return GetByColumn("zp_DaoGang", dg_ID, id);
         }
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace zp_Dao
         /// </summary>
         public DataSet GetJobNature()
         {
-            return DbHelperSQL.Query("select * from zp_JobNature order by jn_ID", "zp_JobNature");
+            return GetAll("zp_JobNature", "jn_ID");
         }
 
         /// <summary>
@@ -164,7 +164,7 @@ namespace zp_Dao
         /// <param name="id">工作类型ID</param>
         public DataSet GetJobNatureByID(string jn_ID, string id)
         {
-            return DbHelperSQL.Query("select * from zp_JobNature where " + jn_ID + "=@id", "zp_JobNature", new SqliteParameter("@id", id));
+            return GetByColumn("zp_JobNature", jn_ID, id);
         }
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace zp_Dao
         /// </summary>
         public DataSet GetProfessional()
         {
-            return DbHelperSQL.Query("select * from zp_Professional order by pro_ID", "zp_Professional");
+            return GetAll("zp_Professional", "pro_ID");
         }
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace zp_Dao
         /// </summary>
         public DataSet GetQualification()
         {
-            return DbHelperSQL.Query("select * from zp_Qualification order by qua_ID", "zp_Qualification");
+            return GetAll("zp_Qualification", "qua_ID");
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace zp_Dao
         /// </summary>
         public DataSet GetLanguage()
         {
-            return DbHelperSQL.Query("select * from zp_Language order by lan_ID", "zp_Language");
+            return GetAll("zp_Language", "lan_ID");
         }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace zp_Dao
         /// </summary>
         public DataSet GetLanguageQualification()
         {
-            return DbHelperSQL.Query("select * from zp_LanguageQualification order by lq_ID", "zp_LanguageQualification");
+            return GetAll("zp_LanguageQualification", "lq_ID");
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace zp_Dao
         /// </summary>
         public DataSet GetCompanyPorperty()
         {
-            return DbHelperSQL.Query("select * from zp_CompanyPorperty order by pro_ID", "zp_CompanyPorperty");
+            return GetAll("zp_CompanyPorperty", "pro_ID");
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace zp_Dao
         /// </summary>
         public DataSet GetCompanySize()
         {
-            return DbHelperSQL.Query("select * from zp_CompanySize order by size_ID", "zp_CompanySize");
+            return GetAll("zp_CompanySize", "size_ID");
         }
 
         /// <summary>
@@ -220,7 +220,7 @@ namespace zp_Dao
         /// </summary>
         public DataSet GetJobMoney()
         {
-            return DbHelperSQL.Query("select * from zp_JobMoney order by money_ID", "zp_JobMoney");
+            return GetAll("zp_JobMoney", "money_ID");
         }
 
         /// <summary>
@@ -228,7 +228,7 @@ namespace zp_Dao
         /// </summary>
         public DataSet GetJobExperience()
         {
-            return DbHelperSQL.Query("select * from zp_JobExperience order by exp_ID", "zp_JobExperience");
+            return GetAll("zp_JobExperience", "exp_ID");
         }
 
         /// <summary>
@@ -238,7 +238,7 @@ namespace zp_Dao
         /// <param name="jid">职位ID</param>
         public DataSet GetJobByJobID(string job_ID, string jid)
         {
-            return DbHelperSQL.Query("select * from zp_Job where " + job_ID + "=@id", "zp_Job", new SqliteParameter("@id", jid));
+            return GetByColumn("zp_Job", job_ID, jid);
         }
 
         /// <summary>
@@ -254,7 +254,7 @@ namespace zp_Dao
         /// </summary>
         public DataSet GetEmailType()
         {
-            return DbHelperSQL.Query("select * from zp_EmailType order by et_ID", "zp_EmailType");
+            return GetAll("zp_EmailType", "et_ID");
         }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace zp_Dao
         /// </summary>
         public DataSet GetGQJob()
         {
-            return DbHelperSQL.Query("select * from gq_Job order by t_ID", "gq_Job");
+            return GetAll("gq_Job", "t_ID");
         }
 
         /// <summary>
@@ -272,6 +272,22 @@ namespace zp_Dao
         public DataSet GetGQJobSort(string t_ID)
         {
             return DbHelperSQL.Query("select * from gq_JobSort where t_ID=@t_ID order by sort_ID", "gq_JobSort", new SqliteParameter("@t_ID", t_ID));
+        }
+
+        /// <summary>
+        /// 查询整个基础数据表，按 key 排序
+        /// </summary>
+        private DataSet GetAll(string table, string key)
+        {
+            return DbHelperSQL.Query("select * from " + table + " order by " + key, table);
+        }
+
+        /// <summary>
+        /// 查询基础数据表中表列 column 的值为 id 的记录（列名原样拼入，值作为参数）
+        /// </summary>
+        private DataSet GetByColumn(string table, string column, string id)
+        {
+            return DbHelperSQL.Query("select * from " + table + " where " + column + "=@id", table, new SqliteParameter("@id", id));
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Microsoft.Data.Sqlite;
 using zp_Model;
 
@@ -36,16 +37,14 @@ namespace zp_Dao
         /// </summary>
         public bool UpDate_UserBasicInfo(zp_UserBasicInfo be, string resumeID)
         {
-            SqliteParameter[] parameters = DbHelperSQL.GetParameters(be);
-            Array.Resize(ref parameters, parameters.Length + 1);
-            parameters[parameters.Length - 1] = new SqliteParameter("@resumeID", resumeID);
+            List<SqliteParameter> parameters = new List<SqliteParameter>(DbHelperSQL.GetParameters(be)) { new SqliteParameter("@resumeID", resumeID) };
             string strSql = "update zp_UserBasicInfo set ub_Name=@Ub_Name,ub_Sex=@Ub_Sex,ub_MarryState=@Ub_MarryState,ub_Birthday=@Ub_Birthday,"
                 + "ub_BirthdayStr=@Ub_BirthdayStr,ub_Hight=@Ub_Hight,ub_Contry=@Ub_Contry,mz_ID=@Mz_ID,city_CodeJZ=@City_CodeJZ,city_CodeHK=@City_CodeHK,"
                 + "cer_ID=@Cer_ID,ub_Certificate=@Ub_Certificate,qua_ID=@Qua_ID,ub_GraduationTime=@Ub_GraduationTime,pol_ID=@Pol_ID,con1_ID=@Con1_ID,"
                 + "ub_ContactNumber1=@Ub_ContactNumber1,con2_ID1=@Con2_ID1,ub_ContactNumber2=@Ub_ContactNumber2,con2_ID2=@Con2_ID2,"
                 + "ub_ContactNumber3=@Ub_ContactNumber3,ub_Address=@Ub_Address,ub_Postcode=@Ub_Postcode,ub_HomePage=@Ub_HomePage"
                 + " where user_ID=(select user_ID from zp_Resume where res_ID=@resumeID)";
-            if (DbHelperSQL.ExecuteSql(strSql, parameters) == 0)
+            if (DbHelperSQL.ExecuteSql(strSql, parameters.ToArray()) == 0)
             {
                 return false;
             }

@@ -29,6 +29,8 @@ namespace zp_Tests
             Assert.Equal(0, biz.GetJobLetterByID(new zp_JobLetter { User_ID = 4, Jl_ID = id }).Jl_ID);
             Assert.True(biz.Update_JobLetter(new zp_JobLetter { User_ID = 3, Jl_ID = id, Jl_Title = "模板", Jl_Content = "改过" }));
             Assert.Equal("改过", biz.GetJobLetterByJLID(id.ToString()).Jl_Content);
+            Assert.Equal("改过", new zp_ResumeBiz().GetJobLetterByID(id.ToString()));
+            Assert.Single(Rows(new zp_ResumeBiz().GetJobLetter("3"), "zp_JobLetter"));
             Assert.True(biz.Delete_JobLetter(new zp_JobLetter { User_ID = 3, Jl_ID = id }));
             Assert.Empty(Rows(biz.GetJobLetter("3"), "zp_JobLetter"));
         }

@@ -141,21 +141,24 @@ namespace zp_Tests
             new gq_IssueProductBiz().Insert_IssueProduct(new gq_IssueProduct { User_ID = 8 });
             new gq_ShowBiz().Insert_Show(new gq_Show { User_ID = 8 });
             new gq_SupplyDemandBiz().Insert_SupplyDemand(new gq_SupplyDemand { User_ID = 8, St_ID = 2 });
-            for (int i = 0; i < 2; i++)
+            SaveAll();
+            foreach (string t in new[] { "gq_StowCompany set sc_Date", "gq_StowProduct set sp_Date", "gq_StowShow set ss_Date", "gq_StowSupply set ss_Date" })
             {
-                Assert.True(new gq_StowCompanyBiz().Insert_StowCompany(new gq_StowCompany { User_ID = 5, Com_SID = 1 }));
-                Assert.True(new gq_StowProducBiz().Insert_StowProduct(new gq_StowProduct { User_ID = 5, Ip_ID = 1 }));
-                Assert.True(new gq_StowShowBiz().Insert_StowShow(new gq_StowShow { User_ID = 5, S_ID = 1 }));
-                Assert.True(new gq_StowSupplyBiz().Insert_StowSupply(new gq_StowSupply { User_ID = 5, Sd_ID = 1 }));
-                foreach (string t in new[] { "gq_StowCompany set sc_Date", "gq_StowProduct set sp_Date", "gq_StowShow set ss_Date", "gq_StowSupply set ss_Date" })
-                {
-                    DbHelperSQL.ExecuteSql("update " + t + "=@old where @i=0", new SqliteParameter("@old", Old), new SqliteParameter("@i", i));
-                }
+                DbHelperSQL.ExecuteSql("update " + t + "=@old", new SqliteParameter("@old", Old));
             }
+            SaveAll();
             OneRowWithNewDate(new gq_StowCompanyBiz().Select_StowCompany("5"), "gq_StowCompany", "sc_Date");
             OneRowWithNewDate(new gq_StowProducBiz().Select_StowProduct("5"), "gq_StowProduct", "sp_Date");
             OneRowWithNewDate(new gq_StowShowBiz().Select_StowShow("5"), "gq_StowShow", "ss_Date");
             OneRowWithNewDate(new gq_StowSupplyBiz().Select_StowSupply2("5"), "gq_StowSupply", "ss_Date");
+        }
+
+        private static void SaveAll()
+        {
+            Assert.True(new gq_StowCompanyBiz().Insert_StowCompany(new gq_StowCompany { User_ID = 5, Com_SID = 1 }));
+            Assert.True(new gq_StowProducBiz().Insert_StowProduct(new gq_StowProduct { User_ID = 5, Ip_ID = 1 }));
+            Assert.True(new gq_StowShowBiz().Insert_StowShow(new gq_StowShow { User_ID = 5, S_ID = 1 }));
+            Assert.True(new gq_StowSupplyBiz().Insert_StowSupply(new gq_StowSupply { User_ID = 5, Sd_ID = 1 }));
         }
 
         private static void OneRowWithNewDate(DataSet ds, string table, string column)
