@@ -65,6 +65,14 @@ namespace zp_Dao
         }
 
         /// <summary>
+        /// 执行一条 count(*) 查询，计数大于0时返回true
+        /// </summary>
+        public static bool Exists(string SQLString, params SqliteParameter[] cmdParms)
+        {
+            return Convert.ToInt32(GetSingle(SQLString, cmdParms)) > 0;
+        }
+
+        /// <summary>
         /// 执行查询语句，返回DataSet，其中的表名为 tableName
         /// </summary>
         public static DataSet Query(string SQLString, string tableName, params SqliteParameter[] cmdParms)

@@ -1,4 +1,3 @@
-using System;
 using System.Data;
 using Microsoft.Data.Sqlite;
 using zp_Model;
@@ -17,8 +16,7 @@ namespace zp_Dao
         /// <returns>已有返回true, 否则返回false。</returns>
         public bool IsExistName(gq_Catena c)
         {
-            object obj = DbHelperSQL.GetSingle("select count(*) from gq_Catena where user_ID=@User_ID and c_Name=@C_Name and c_ID<>@C_ID", DbHelperSQL.GetParameters(c));
-            return Convert.ToInt32(obj) > 0;
+            return DbHelperSQL.Exists("select count(*) from gq_Catena where user_ID=@User_ID and c_Name=@C_Name and c_ID<>@C_ID", DbHelperSQL.GetParameters(c));
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using System;
 using System.Data;
 using Microsoft.Data.Sqlite;
 using zp_Model;
@@ -17,8 +16,7 @@ namespace zp_Dao
         /// <returns>已收藏返回true, 否则返回false。</returns>
         public bool IsExistStowProduct(gq_StowProduct sp)
         {
-            object obj = DbHelperSQL.GetSingle("select count(*) from gq_StowProduct where user_ID=@User_ID and ip_ID=@Ip_ID", DbHelperSQL.GetParameters(sp));
-            return Convert.ToInt32(obj) > 0;
+            return DbHelperSQL.Exists("select count(*) from gq_StowProduct where user_ID=@User_ID and ip_ID=@Ip_ID", DbHelperSQL.GetParameters(sp));
         }
 
         /// <summary>

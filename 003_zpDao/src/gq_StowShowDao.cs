@@ -1,4 +1,3 @@
-using System;
 using System.Data;
 using Microsoft.Data.Sqlite;
 using zp_Model;
@@ -17,8 +16,7 @@ namespace zp_Dao
         /// <returns>已收藏返回true, 否则返回false。</returns>
         public bool IsExistStowShow(gq_StowShow ss)
         {
-            object obj = DbHelperSQL.GetSingle("select count(*) from gq_StowShow where user_ID=@User_ID and s_ID=@S_ID", DbHelperSQL.GetParameters(ss));
-            return Convert.ToInt32(obj) > 0;
+            return DbHelperSQL.Exists("select count(*) from gq_StowShow where user_ID=@User_ID and s_ID=@S_ID", DbHelperSQL.GetParameters(ss));
         }
 
         /// <summary>

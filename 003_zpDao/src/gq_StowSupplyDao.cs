@@ -1,4 +1,3 @@
-using System;
 using System.Data;
 using Microsoft.Data.Sqlite;
 using zp_Model;
@@ -19,8 +18,7 @@ namespace zp_Dao
         /// <returns>已收藏返回true, 否则返回false。</returns>
         public bool IsExistStowSupply(gq_StowSupply ss)
         {
-            object obj = DbHelperSQL.GetSingle("select count(*) from gq_StowSupply where user_ID=@User_ID and sd_ID=@Sd_ID", DbHelperSQL.GetParameters(ss));
-            return Convert.ToInt32(obj) > 0;
+            return DbHelperSQL.Exists("select count(*) from gq_StowSupply where user_ID=@User_ID and sd_ID=@Sd_ID", DbHelperSQL.GetParameters(ss));
         }
 
         /// <summary>
@@ -56,9 +54,7 @@ namespace zp_Dao
         /// </summary>
         public DataSet Select_StowSupply1(string user_ID)
         {
-            string strSql = "select s.*,d.st_ID,d.sd_Title,d.sd_Key,d.sd_Price from gq_StowSupply s join gq_SupplyDemand d on s.sd_ID=d.sd_ID"
-                + " where s.user_ID=@user_ID and d.st_ID=1 order by s.ss_Date desc,s.ss_ID desc";
-            return DbHelperSQL.Query(strSql, "gq_StowSupply", new SqliteParameter("@user_ID", user_ID));
+            return Select_StowSupply(user_ID, 1);
         }
 
         /// <summary>
@@ -67,9 +63,17 @@ namespace zp_Dao
         /// </summary>
         public DataSet Select_StowSupply2(string user_ID)
         {
+            return Select_StowSupply(user_ID, 2);
+        }
+
+        /// <summary>
+        /// 查询收藏的类别为 st_ID 的供需信息：收藏记录连同供需的类别、标题、关键字与价格，新收藏的在前
+        /// </summary>
+        private DataSet Select_StowSupply(string user_ID, int st_ID)
+        {
             string strSql = "select s.*,d.st_ID,d.sd_Title,d.sd_Key,d.sd_Price from gq_StowSupply s join gq_SupplyDemand d on s.sd_ID=d.sd_ID"
-                + " where s.user_ID=@user_ID and d.st_ID=2 order by s.ss_Date desc,s.ss_ID desc";
-            return DbHelperSQL.Query(strSql, "gq_StowSupply", new SqliteParameter("@user_ID", user_ID));
+                + " where s.user_ID=@user_ID and d.st_ID=@st_ID order by s.ss_Date desc,s.ss_ID desc";
+            return DbHelperSQL.Query(strSql, "gq_StowSupply", new SqliteParameter("@user_ID", user_ID), new SqliteParameter("@st_ID", st_ID));
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Data;
 using Microsoft.Data.Sqlite;
 using zp_Model;
@@ -62,9 +61,8 @@ namespace zp_Dao
         /// </summary>
         public bool ValidateCRID(string user_ID, string cr_ID, zp_CompanyResume comres)
         {
-            object obj = DbHelperSQL.GetSingle("select count(*) from zp_CompanyResume where cr_ID=@cr_ID and user_ID=@user_ID",
+            return DbHelperSQL.Exists("select count(*) from zp_CompanyResume where cr_ID=@cr_ID and user_ID=@user_ID",
                 new SqliteParameter("@cr_ID", cr_ID), new SqliteParameter("@user_ID", user_ID));
-            return Convert.ToInt32(obj) > 0;
         }
 
         /// <summary>
@@ -72,9 +70,7 @@ namespace zp_Dao
         /// </summary>
         public DataSet GetCompanyResume(string user_ID)
         {
-            string strSql = "select cr.*,res.res_Name,r.rel_Name from zp_CompanyResume cr left join zp_Resume res on cr.res_ID=res.res_ID"
-                + " left join zp_ReleaseJob r on cr.rel_ID=r.rel_ID where cr.user_ID=@user_ID and cr.cr_Stow=0 order by cr.cr_Time desc,cr.cr_ID desc";
-            return DbHelperSQL.Query(strSql, "zp_CompanyResume", new SqliteParameter("@user_ID", user_ID));
+            return GetCompanyResume(user_ID, 0);
         }
 
         /// <summary>
@@ -82,9 +78,17 @@ namespace zp_Dao
         /// </summary>
         public DataSet GetCompanyResumeStow(string user_ID)
         {
+            return GetCompanyResume(user_ID, 1);
+        }
+
+        /// <summary>
+        /// 查询某企业类别为 cr_Stow 的简历记录，连同简历名称与职位名称，最近的在前
+        /// </summary>
+        private DataSet GetCompanyResume(string user_ID, int cr_Stow)
+        {
             string strSql = "select cr.*,res.res_Name,r.rel_Name from zp_CompanyResume cr left join zp_Resume res on cr.res_ID=res.res_ID"
-                + " left join zp_ReleaseJob r on cr.rel_ID=r.rel_ID where cr.user_ID=@user_ID and cr.cr_Stow=1 order by cr.cr_Time desc,cr.cr_ID desc";
-            return DbHelperSQL.Query(strSql, "zp_CompanyResume", new SqliteParameter("@user_ID", user_ID));
+                + " left join zp_ReleaseJob r on cr.rel_ID=r.rel_ID where cr.user_ID=@user_ID and cr.cr_Stow=@cr_Stow order by cr.cr_Time desc,cr.cr_ID desc";
+            return DbHelperSQL.Query(strSql, "zp_CompanyResume", new SqliteParameter("@user_ID", user_ID), new SqliteParameter("@cr_Stow", cr_Stow));
         }
     }
 }

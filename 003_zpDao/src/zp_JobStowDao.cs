@@ -1,4 +1,3 @@
-using System;
 using System.Data;
 using Microsoft.Data.Sqlite;
 using zp_Model;
@@ -24,8 +23,7 @@ namespace zp_Dao
         /// </summary>
         public bool IsExistJobStow(zp_JobStow jobstow)
         {
-            object obj = DbHelperSQL.GetSingle("select count(*) from zp_JobStow where user_ID=@User_ID and rel_ID=@Rel_ID", DbHelperSQL.GetParameters(jobstow));
-            return Convert.ToInt32(obj) > 0;
+            return DbHelperSQL.Exists("select count(*) from zp_JobStow where user_ID=@User_ID and rel_ID=@Rel_ID", DbHelperSQL.GetParameters(jobstow));
         }
 
         /// <summary>

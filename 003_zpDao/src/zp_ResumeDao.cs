@@ -259,7 +259,7 @@ namespace zp_Dao
         /// </summary>
         public DataSet GetJobLetter(string user_ID)
         {
-            return DbHelperSQL.Query("select * from zp_JobLetter where user_ID=@user_ID order by jl_Time desc,jl_ID desc", "zp_JobLetter", new SqliteParameter("@user_ID", user_ID));
+            return new zp_JobLetterDao().GetJobLetter(user_ID);
         }
 
         /// <summary>

@@ -26,8 +26,7 @@ namespace zp_Dao
         /// <returns>该会员名已被使用返回true, 否则返回false。</returns>
         public bool User_Repeat(zp_User user)
         {
-            object obj = DbHelperSQL.GetSingle("select count(*) from zp_User where user_Name=@User_Name", new SqliteParameter("@User_Name", user.User_Name));
-            return Convert.ToInt32(obj) > 0;
+            return DbHelperSQL.Exists("select count(*) from zp_User where user_Name=@User_Name", new SqliteParameter("@User_Name", user.User_Name));
         }
 
         /// <summary>

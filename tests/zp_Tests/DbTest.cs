@@ -1,3 +1,4 @@
+using System.Data;
 using System.IO;
 using Xunit;
 using zp_Dao;
@@ -14,6 +15,11 @@ namespace zp_Tests
         protected DbTest()
         {
             DbHelperSQL.connectionString = "Data Source=" + Path.GetTempFileName();
+        }
+
+        protected static DataRowCollection Rows(DataSet ds, string table)
+        {
+            return ds.Tables[table].Rows;
         }
     }
 }

@@ -13,11 +13,6 @@ namespace zp_Tests
             return new zp_ReleaseJob { User_ID = com + 10, Com_ID = com, Rel_Name = name, Sort_ID = sort, Job_ID = job, Qua_ID = 1, Exp_ID = 1, Money_ID = 1, Jn_ID = 1 };
         }
 
-        private static DataRowCollection Rows(DataSet ds, string table)
-        {
-            return ds.Tables[table].Rows;
-        }
-
         [Fact]
         public void J18_CoverLetters()
         {

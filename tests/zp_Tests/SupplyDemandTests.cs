@@ -11,11 +11,6 @@ namespace zp_Tests
     {
         private const string Old = "2000-01-01 00:00:00";
 
-        private static DataRowCollection Rows(DataSet ds, string table)
-        {
-            return ds.Tables[table].Rows;
-        }
-
         [Fact]
         public void J24_SupplyDemandPosts()
         {
