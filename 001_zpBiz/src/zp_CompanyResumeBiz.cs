@@ -63,9 +63,8 @@ namespace zp_Biz
         {
             // DateTime.Parse uses the current culture and throws on a null or unreadable string.
             DateTime tt = DateTime.Parse(t);
-            // Compares against today's midnight, not the current time. For a send at 10:00
-            // yesterday, the span is 14 hours, Days is 0, and the resend is still blocked.
-            DateTime ntime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd"));
+            // Compares against the current time: a send 24 hours ago or more may be resent.
+            DateTime ntime = DateTime.Now;
             TimeSpan ts = ntime - tt;
             if (ts.Days < 1)
                 return true;

@@ -51,8 +51,8 @@ namespace zp_Biz
 				//如果该记录存在，但超过1天，则修改该记录，将时间更新成当前时间
 				if(CRTime(jobapply.Ja_ApplyTime))
 				{
-					// Within a day of the passed object's Ja_ApplyTime, the existing record is
-					// left alone and true is returned.
+					// Within a day of the passed object's Ja_ApplyTime, which IsExistJobApply has
+					// set to the stored record's time, that record is left alone and true is returned.
 					return true;
 				}
 				
@@ -83,15 +83,13 @@ namespace zp_Biz
 		{
 			// DateTime.Parse throws on null or unparseable input.
 			DateTime dt1=DateTime.Parse(t);
-			// Formatting and reparsing give today's date at midnight, with the time of day
-			// dropped.
-			DateTime dt2=DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd"));
+			DateTime dt2=DateTime.Now;
 
 			TimeSpan ts=dt2-dt1;
 
-			// For example, t at 09:00 yesterday gives 15 hours, so Days is 0 and the result is
-			// true. t at midnight two days back gives Days of 2, so the result is false. A future
-			// t gives a negative span, which is also true.
+			// For example, t 15 hours ago gives Days of 0, so the result is true. t 24 hours ago
+			// or more gives Days of 1 or more, so the result is false. A future t gives a
+			// negative span, which is also true.
 			if(ts.Days<1)
 			{
 				return true;

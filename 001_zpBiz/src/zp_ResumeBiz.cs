@@ -225,7 +225,7 @@ namespace zp_Biz
                 zp_ResumeDao resdao = new zp_ResumeDao();
                 DataSet ds = resdao.GetResumeInfo(res_ID);
                 // The dao must name the table ResumeInfo. If that table is absent, the indexer
-                // yields null, the Rows access throws, and the catch below turns that into a bare
+                // yields null, the Rows access throws, and the catch below wraps that in an
                 // Exception.
                 if (ds.Tables["ResumeInfo"].Rows.Count == 0) {
                     return null;
@@ -235,10 +235,10 @@ namespace zp_Biz
                     return resdao.GetResume(res_ID, user_ID);
                 }
             }
-            catch (Exception) {
-                // Every failure reaches the caller as a plain Exception with no message and no
+            catch (Exception ex) {
+                // Every failure reaches the caller as an Exception with the original as its
                 // inner exception.
-                throw new Exception();
+                throw new Exception(ex.Message, ex);
             }
         }
 
@@ -263,8 +263,8 @@ namespace zp_Biz
                     return new zp_ResumeDao().GetResumeByTradeID(trade_ID);
                 }
             }
-            catch (Exception) {
-                throw new Exception();
+            catch (Exception ex) {
+                throw new Exception(ex.Message, ex);
                                 
             }
         }
@@ -287,8 +287,8 @@ namespace zp_Biz
                     return new zp_Dao.zp_ResumeDao().GetResumeByJob(job_ID);
                 }
             }
-            catch (Exception) {
-                throw new Exception();
+            catch (Exception ex) {
+                throw new Exception(ex.Message, ex);
             }        
         }
 
@@ -311,8 +311,8 @@ namespace zp_Biz
                     return new zp_Dao.zp_ResumeDao().GetResumeByJobSort(sort_ID);
                 }
             }
-            catch (Exception) {
-                throw new Exception();
+            catch (Exception ex) {
+                throw new Exception(ex.Message, ex);
             }
         }
 

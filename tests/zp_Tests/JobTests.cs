@@ -115,7 +115,7 @@ namespace zp_Tests
             zp_JobApplyBiz biz = new zp_JobApplyBiz();
             biz.Insert_JobApply(new zp_JobApply { User_ID = 7, Rel_ID = 1 });
             DbHelperSQL.ExecuteSql("update zp_JobApply set ja_ApplyTime=datetime('now','localtime','-2 days')");
-            Assert.True(biz.Insert_JobApply(new zp_JobApply { User_ID = 7, Rel_ID = 1 }));
+            Assert.True(biz.Insert_JobApply(new zp_JobApply { User_ID = 7, Rel_ID = 1, Ja_ApplyTime = System.DateTime.Now.ToString() }));
             Assert.Single(Applications());
             Assert.StartsWith(System.DateTime.Now.ToString("yyyy-MM-dd"), Applications()[0]["ja_ApplyTime"].ToString());
         }

@@ -1,5 +1,8 @@
+using System;
 using System.Data;
+using System.IO;
 using System.Linq;
+using Microsoft.Data.Sqlite;
 using Xunit;
 using zp_Biz;
 using zp_Dao;
@@ -161,6 +164,17 @@ namespace zp_Tests
         public void J16_ResumeByUnknownTradeIsNull()
         {
             Assert.Null(new zp_ResumeBiz().GetResumeByTradeID("99"));
+        }
+
+        [Fact]
+        public void J16_ResumeLookupFailureKeepsItsCause()
+        {
+            DbHelperSQL.connectionString = "Data Source=" + Path.Combine(Path.GetTempPath(), "no such folder", "zp.db");
+            zp_ResumeBiz biz = new zp_ResumeBiz();
+            Assert.IsType<SqliteException>(Assert.Throws<Exception>(() => biz.GetResume("1", "1")).InnerException);
+            Assert.IsType<SqliteException>(Assert.Throws<Exception>(() => biz.GetResumeByTradeID("1")).InnerException);
+            Assert.IsType<SqliteException>(Assert.Throws<Exception>(() => biz.GetResumeByJob("1")).InnerException);
+            Assert.IsType<SqliteException>(Assert.Throws<Exception>(() => biz.GetResumeByJobSort("1")).InnerException);
         }
 
         [Fact]
