@@ -22,7 +22,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J3_RegisterCheckNameAndLogin()
+        public void RegisterCheckNameAndLogin()
         {
             zp_UserBiz ub = new zp_UserBiz();
             Assert.True(ub.User_Register(new zp_User { User_Name = "li", User_Pwd = "pw", User_Type = 2 }));
@@ -36,14 +36,14 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J3_WrongPasswordGivesUserIDZero()
+        public void WrongPasswordGivesUserIDZero()
         {
             Register("li");
             Assert.Equal(0, new zp_UserBiz().User_Login(new zp_User { User_Name = "li", User_Pwd = "bad" }).User_ID);
         }
 
         [Fact]
-        public void J4_AccountSettings()
+        public void AccountSettings()
         {
             zp_UserBiz ub = new zp_UserBiz();
             zp_User user = Register("li");
@@ -61,7 +61,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J5_CompanyProfile()
+        public void CompanyProfile()
         {
             zp_CompanyBiz cb = new zp_CompanyBiz();
             zp_Company com = AddCompany(7);
@@ -75,13 +75,13 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J5_UnknownComIDDoesNotExist()
+        public void UnknownComIDDoesNotExist()
         {
             Assert.False(new zp_CompanyBiz().IsExistComID("99"));
         }
 
         [Fact]
-        public void J6_CompanyRecommendation()
+        public void CompanyRecommendation()
         {
             zp_CompanyBiz cb = new zp_CompanyBiz();
             AddCompany(1);
@@ -93,7 +93,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J7_Photo()
+        public void Photo()
         {
             zp_PhotoBiz pb = new zp_PhotoBiz();
             Assert.Equal(0, pb.GetPhoto("5").P_ID);
@@ -108,7 +108,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J8_MailSubscription()
+        public void MailSubscription()
         {
             zp_EmailBiz eb = new zp_EmailBiz();
             string id = Register("li").User_ID.ToString();
@@ -121,7 +121,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J9_SiteMails()
+        public void SiteMails()
         {
             zp_EmailBiz eb = new zp_EmailBiz();
             Assert.True(eb.Insert_Email(new zp_Email { E_Title = "first", E_Type = 1 }));
@@ -132,7 +132,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J10_CountersShowWhereTheSiteReadsThem()
+        public void CountersShowWhereTheSiteReadsThem()
         {
             zp_AllCountBiz cb = new zp_AllCountBiz();
             zp_Company com = AddCompany(1);

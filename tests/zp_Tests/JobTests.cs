@@ -14,7 +14,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J18_CoverLetters()
+        public void CoverLetters()
         {
             zp_JobLetterBiz biz = new zp_JobLetterBiz();
             Assert.True(biz.Insert_JobLetter(new zp_JobLetter { User_ID = 3, Jl_Title = "求职信", Jl_Content = "您好" }));
@@ -31,7 +31,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J19_JobPostings()
+        public void JobPostings()
         {
             DbHelperSQL.ExecuteSql("insert into zp_Company(user_ID,com_Name,trade_ID) values(11,'甲公司',1)");
             zp_ReleaseJobBiz biz = new zp_ReleaseJobBiz();
@@ -48,7 +48,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J20_JobSearch()
+        public void JobSearch()
         {
             DbHelperSQL.ExecuteSql("insert into zp_Company(user_ID,com_Name,trade_ID) values(11,'甲公司',1),(12,'乙公司',2)");
             zp_ReleaseJobBiz biz = new zp_ReleaseJobBiz();
@@ -87,7 +87,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J21_Applications()
+        public void ApplyListAndWithdraw()
         {
             new zp_ReleaseJobBiz().Insert_ReleaseJob(Posting(1, "程序员", 1, 1));
             zp_JobApplyBiz biz = new zp_JobApplyBiz();
@@ -121,7 +121,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J22_SavedPostings()
+        public void SavedPostings()
         {
             zp_JobStowBiz biz = new zp_JobStowBiz();
             Assert.True(biz.Insert_JobStow(new zp_JobStow { User_ID = 7, Cuser_ID = 11, Rel_ID = 1 }));
@@ -140,7 +140,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J23_CompanyResumes()
+        public void CompanyResumes()
         {
             zp_CompanyResumeBiz biz = new zp_CompanyResumeBiz();
             Assert.True(biz.Insert_CompanyResume(Resume(0)));

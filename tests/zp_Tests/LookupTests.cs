@@ -7,7 +7,7 @@ namespace zp_Tests
     public class LookupTests : DbTest
     {
         [Fact]
-        public void J1_LookupListsReturnTheSeededRows()
+        public void LookupListsReturnTheSeededRows()
         {
             BasicTableBiz bt = new BasicTableBiz();
             Assert.Equal("计算机软件", bt.GetTrade().Tables["zp_Trade"].Rows[0]["trade_Name"]);
@@ -18,7 +18,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J2_NamesByID()
+        public void NamesByID()
         {
             zp_ReleaseJobBiz rj = new zp_ReleaseJobBiz();
             Assert.Equal("电子技术", rj.IsExistTradeID("2"));

@@ -27,7 +27,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J11_ResumeRecordAndEdits()
+        public void ResumeRecordAndEdits()
         {
             zp_ResumeBiz biz = new zp_ResumeBiz();
             zp_Resume res = NewResume("简历一", 1, 1, 1);
@@ -61,7 +61,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J12_EducationEntries()
+        public void EducationEntries()
         {
             zp_EducationBiz biz = new zp_EducationBiz();
             zp_Education edu = new zp_Education { User_ID = 1, Res_ID = 1, Edu_School = "清华", Edu_BeginTime = "2000-09", Edu_EndTime = "2004-07", Qua_ID = 3 };
@@ -76,7 +76,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J13_LanguageEntries()
+        public void LanguageEntries()
         {
             zp_ResumeLanguageBiz biz = new zp_ResumeLanguageBiz();
             zp_ResumeLanguage lan = new zp_ResumeLanguage { User_ID = 1, Res_ID = 1, Lan_ID = 1, Qua_ID = 2 };
@@ -92,7 +92,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J14_WorkExperienceEntries()
+        public void WorkExperienceEntries()
         {
             zp_ResumeJobExperienceBiz biz = new zp_ResumeJobExperienceBiz();
             zp_ResumeJobExperience exp = new zp_ResumeJobExperience { User_ID = 1, Res_ID = 1, Exp_CompanyName = "甲公司", Exp_BeginTime = "2004-07", Exp_Job = "工程师" };
@@ -107,7 +107,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J15_PersonalDetails()
+        public void PersonalDetails()
         {
             zp_UserBasicInfoBiz biz = new zp_UserBasicInfoBiz();
             zp_UserBasicInfo be = new zp_UserBasicInfo { User_ID = 1, Ub_Name = "张三", Ub_Birthday = new System.DateTime(1990, 5, 6), Pol_ID = 3 };
@@ -124,7 +124,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J16_ResumeSearchAndView()
+        public void ResumeSearchAndView()
         {
             zp_ResumeBiz biz = new zp_ResumeBiz();
             zp_Resume a = NewResume("Java", 1, 1, 1);
@@ -155,19 +155,19 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J16_GetResumeOfUnknownIDIsNull()
+        public void GetResumeOfUnknownIDIsNull()
         {
             Assert.Null(new zp_ResumeBiz().GetResume("99", "1"));
         }
 
         [Fact]
-        public void J16_ResumeByUnknownTradeIsNull()
+        public void ResumeByUnknownTradeIsNull()
         {
             Assert.Null(new zp_ResumeBiz().GetResumeByTradeID("99"));
         }
 
         [Fact]
-        public void J16_ResumeLookupFailureKeepsItsCause()
+        public void ResumeLookupFailureKeepsItsCause()
         {
             DbHelperSQL.connectionString = "Data Source=" + Path.Combine(Path.GetTempPath(), "no such folder", "zp.db");
             zp_ResumeBiz biz = new zp_ResumeBiz();
@@ -178,7 +178,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J17_ResumeRecommendation()
+        public void ResumeRecommendation()
         {
             zp_ResumeBiz biz = new zp_ResumeBiz();
             zp_Resume a = NewResume("甲", 1, 1, 1);

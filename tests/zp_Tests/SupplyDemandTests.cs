@@ -12,7 +12,7 @@ namespace zp_Tests
         private const string Old = "2000-01-01 00:00:00";
 
         [Fact]
-        public void J24_SupplyDemandPosts()
+        public void SupplyDemandPosts()
         {
             gq_SupplyDemandBiz b = new gq_SupplyDemandBiz();
             Assert.True(b.Insert_SupplyDemand(new gq_SupplyDemand { User_ID = 5, Com_ID = 3, St_ID = 1, Sd_Title = "供电脑" }));
@@ -26,7 +26,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J25_ProductsAndKeySearch()
+        public void ProductsAndKeySearch()
         {
             gq_IssueProductBiz b = new gq_IssueProductBiz();
             Assert.True(b.Insert_IssueProduct(new gq_IssueProduct { User_ID = 5, Com_ID = 3, Ip_Title = "笔记本", Ip_Key = "电脑,笔记本" }));
@@ -42,7 +42,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J26_Showcases()
+        public void Showcases()
         {
             gq_ShowBiz b = new gq_ShowBiz();
             Assert.True(b.Insert_Show(new gq_Show { User_ID = 5, Com_ID = 3, S_Name = "电子展" }));
@@ -54,7 +54,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J27_Links()
+        public void Links()
         {
             gq_CatenaBiz b = new gq_CatenaBiz();
             Assert.True(b.Insert_Catena(new gq_Catena { User_ID = 5, C_Name = "办公用品" }));
@@ -66,7 +66,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J28_SavedCompanies()
+        public void SavedCompanies()
         {
             DbHelperSQL.ExecuteSql("insert into zp_Company(com_ID,com_Name) values(7,'华为')");
             gq_StowCompanyBiz b = new gq_StowCompanyBiz();
@@ -78,7 +78,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J29_SavedProducts()
+        public void SavedProducts()
         {
             new gq_IssueProductBiz().Insert_IssueProduct(new gq_IssueProduct { User_ID = 8, Ip_Title = "笔记本" });
             gq_StowProducBiz b = new gq_StowProducBiz();
@@ -90,7 +90,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J30_SavedShowcases()
+        public void SavedShowcases()
         {
             new gq_ShowBiz().Insert_Show(new gq_Show { User_ID = 8, S_Name = "电子展" });
             gq_StowShowBiz b = new gq_StowShowBiz();
@@ -102,7 +102,7 @@ namespace zp_Tests
         }
 
         [Fact]
-        public void J31_SavedPostsSplitBySupplyAndDemand()
+        public void SavedPostsSplitBySupplyAndDemand()
         {
             gq_SupplyDemandBiz sd = new gq_SupplyDemandBiz();
             sd.Insert_SupplyDemand(new gq_SupplyDemand { User_ID = 8, St_ID = 1, Sd_Title = "供电脑" });
