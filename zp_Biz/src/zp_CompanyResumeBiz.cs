@@ -31,10 +31,9 @@ namespace zp_Biz
             }
             else
             {
-                zp_CompanyResume commodel = new zp_CompanyResume();
                 // A Cr_ID of 0 from the lookup means no earlier sent copy exists. Otherwise its ID
                 // is copied into comres so the update below targets that row.
-                commodel = comresDao.IsExistStow0(comres);
+                zp_CompanyResume commodel = comresDao.IsExistStow0(comres);
                 comres.Cr_ID = commodel.Cr_ID;
                 if (commodel.Cr_ID == 0)
                 {

@@ -58,7 +58,7 @@ namespace zp_Biz
 				
 				// The found ID is copied into the object so that Update_JobApply targets that
 				// record.
-				jobapply.Ja_ID=Convert.ToInt32(ja_ID);
+				jobapply.Ja_ID=ja_ID;
 				if(jadao.Update_JobApply(jobapply))
 				{
 					return true;
